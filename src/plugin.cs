@@ -24,8 +24,8 @@ namespace lantatro
         {
             instance = this;
 
-            string assetDir = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Penetrator");
-            var bundle = AssetBundle.LoadFromFile(assetDir);
+            string bundlePath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Penetrator");
+            var bundle = AssetBundle.LoadFromFile(bundlePath);
             // Loop bound 4 must match the length of loadNames.
             for(int i = 0; i < 4; i++)
             {
